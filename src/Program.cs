@@ -45,6 +45,8 @@ namespace SeleniumForJavaWebApp
                 // Submit posts the form that encloses this element.
                 driver.FindElement(By.Name("login")).Submit(); 
 
+                Console.WriteLine("Posted to " + driver.Url);
+
                
 
                 Console.WriteLine("Closing the Browser");
